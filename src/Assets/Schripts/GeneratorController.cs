@@ -52,7 +52,7 @@ public class GeneratorController : MonoBehaviour
             playerObje[0].transform.Translate(49.3f, 0, 0);
             playerObje[1].transform.Translate(49.3f, 0, 0);
 
-            if (hasAnomaly && stage < 10)
+            if (hasAnomaly && stage < 9)
             {
                 stage++;
             }
